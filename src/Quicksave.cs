@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class Quicksave : MonoBehaviour {
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	// GetKey is true on every frame the key is held, so the level reloads repeatedly.
+	if(Input.GetKey("s"))
+			{
+			Application.OpenURL ("http://www.youtube.com/watch?v=oHg5SJYRHA0");
+			Application.LoadLevel (Application.loadedLevel);
+			}
+	}
+}
