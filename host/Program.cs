@@ -21,6 +21,12 @@ public static class Program
     {
         Levels.Register();
         Engine.Start(level);
+        Play(input);
+    }
+
+    /// <summary>Plays the commands on the loaded level until the input ends or a script quits.</summary>
+    public static void Play(TextReader input)
+    {
         string line;
         while (!Engine.quit && (line = input.ReadLine()) != null)
         {

@@ -12,14 +12,26 @@ using Xunit;
 /// <summary>Plays a level through the host, as a user would with typed commands, and reads what it printed.</summary>
 static class Game
 {
+    /// <summary>Starts the game at the level, plays the commands and returns what it printed.</summary>
     public static string[] Play(int level, params string[] commands)
+    {
+        return Capture(() => Program.Run(level, new StringReader(string.Join("\n", commands))));
+    }
+
+    /// <summary>Plays more commands on the level as it is now.</summary>
+    public static string[] Then(params string[] commands)
+    {
+        return Capture(() => Program.Play(new StringReader(string.Join("\n", commands))));
+    }
+
+    static string[] Capture(Action play)
     {
         TextWriter console = Console.Out;
         StringWriter output = new StringWriter();
         Console.SetOut(output);
         try
         {
-            Program.Run(level, new StringReader(string.Join("\n", commands)));
+            play();
         }
         finally
         {
@@ -34,7 +46,14 @@ static class Game
         return output.Where(line => line.StartsWith(name + " (")).ToArray();
     }
 
+    /// <summary>What "show NAME" prints now.</summary>
     public static string Now(string name) { return Program.Describe(Engine.Named(name)); }
+
+    /// <summary>The cameras that are on now.</summary>
+    public static string[] Cameras()
+    {
+        return Engine.scene.Where(o => o.GetComponent<Camera>() != null && o.GetComponent<Camera>().enabled).Select(o => o.name).ToArray();
+    }
 
     public static float Alpha(string line) { return Number(line, "alpha"); }
 
