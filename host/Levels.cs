@@ -74,14 +74,14 @@ public static class Levels
         planks.highlight_texture = lit;
         planks.original_texture = plain;
         planks.wood = Clip("wood");
-        push_crate crate = Painted(Make("Crate")).gameObject.AddComponent<push_crate>();
+        push_crate crate = Painted(Make("Crate", true)).gameObject.AddComponent<push_crate>();
         crate.highlight_texture = lit;
         crate.original_texture = plain;
-        highlight sign = Painted(Make("Sign")).gameObject.AddComponent<highlight>();
+        highlight sign = Painted(Make("Sign", true)).gameObject.AddComponent<highlight>();
         sign.highlight_texture = lit;
         sign.original_texture = plain;
 
-        GameObject note = Make("Note", false, true), map = Make("Map"), paper = Make("Note paper");
+        GameObject note = Make("Note", true, true), map = Make("Map"), paper = Make("Note paper");
         map.AddComponent<Renderer>().enabled = false;
         paper.transform.parent = note.transform;
         Painted(paper.AddComponent<SkinnedMeshRenderer>());
@@ -117,10 +117,11 @@ public static class Levels
         Make("orangeknight", true);
     }
 
-    static GameObject Make(string name, bool trigger = false, bool sound = false)
+    /// <summary>An object at the origin; triggers and what the mouse points at have a collider.</summary>
+    static GameObject Make(string name, bool collider = false, bool sound = false)
     {
         GameObject o = new GameObject(name);
-        if (trigger) o.AddComponent<Collider>();
+        if (collider) o.AddComponent<Collider>();
         if (sound) o.AddComponent<AudioSource>();
         return o;
     }

@@ -8,8 +8,7 @@ public class Quicksave : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-	// GetKey is true on every frame the key is held, so the level reloads repeatedly.
-	if(Input.GetKey("s"))
+	if(Input.GetKeyDown("s"))
 			{
 			Application.OpenURL ("http://www.youtube.com/watch?v=oHg5SJYRHA0");
 			Application.LoadLevel (Application.loadedLevel);

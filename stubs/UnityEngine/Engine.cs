@@ -136,9 +136,9 @@ namespace UnityEngine
             foreach (Coroutine c in coroutines.ToList())
             {
                 if (c.owner == null) coroutines.Remove(c);
-                else if (now >= c.resumeAt - 1e-9) Guard(c.owner.GetType().Name + " coroutine", c.Resume);
+                else if (now >= c.resumeAt - 1e-6) Guard(c.owner.GetType().Name + " coroutine", c.Resume);
             }
-            foreach (KeyValuePair<Object, double> d in destroyAt.Where(d => d.Value <= now + 1e-9).ToList())
+            foreach (KeyValuePair<Object, double> d in destroyAt.Where(d => d.Value <= now + 1e-6).ToList())
             {
                 destroyAt.Remove(d.Key);
                 if (!d.Key.destroyed) d.Key.DestroyNow();
