@@ -40,12 +40,6 @@ static class Game
         return output.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries).Select(line => line.TrimEnd('\r')).ToArray();
     }
 
-    /// <summary>The lines that "show NAME" printed for that object.</summary>
-    public static string[] Shown(string[] output, string name)
-    {
-        return output.Where(line => line.StartsWith(name + " (")).ToArray();
-    }
-
     /// <summary>What "show NAME" prints now.</summary>
     public static string Now(string name) { return Program.Describe(Engine.Named(name)); }
 
@@ -55,13 +49,8 @@ static class Game
         return Engine.scene.Where(o => o.GetComponent<Camera>() != null && o.GetComponent<Camera>().enabled).Select(o => o.name).ToArray();
     }
 
-    public static float Alpha(string line) { return Number(line, "alpha"); }
+    /// <summary>The alpha of the text or texture in a shown line.</summary>
+    public static float Alpha(string line) { return float.Parse(Regex.Match(line, @"alpha (-?[\d.]+)").Groups[1].Value, CultureInfo.InvariantCulture); }
 
     public static string Text(string line) { return Regex.Match(line, "text \"(.*)\"").Groups[1].Value; }
-
-    /// <summary>The number after the word in a shown line, or the first coordinate after it.</summary>
-    public static float Number(string line, string word)
-    {
-        return float.Parse(Regex.Match(line, Regex.Escape(word) + @" \(?(-?[\d.]+)").Groups[1].Value, CultureInfo.InvariantCulture);
-    }
 }

@@ -162,9 +162,8 @@ namespace UnityEngine
             }
             foreach (Contact c in contacts.ToList())
             {
-                bool live = c.body.activeInHierarchy && c.trigger.activeInHierarchy;
-                if (c.body.destroyed || c.trigger.destroyed || c.ended) contacts.Remove(c);
-                if (c.body.destroyed || c.trigger.destroyed || !live || (c.ended && !c.begun)) continue;
+                if (c.ended || c.body.destroyed || c.trigger.destroyed) contacts.Remove(c);
+                if (!c.body.activeInHierarchy || !c.trigger.activeInHierarchy || (c.ended && !c.begun)) continue;
                 string message = c.ended ? "OnTriggerExit" : c.begun ? "OnTriggerStay" : "OnTriggerEnter";
                 c.begun = true;
                 SendAll(c.trigger, message, c.body.collider);
