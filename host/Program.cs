@@ -75,8 +75,9 @@ public static class Program
                 else Engine.Untouch(hero, trigger);
                 return true;
             case "show":
+                GameObject named = Engine.Named(rest);
                 if (rest.Length == 0) foreach (GameObject o in Engine.scene.Where(o => o.activeInHierarchy)) Console.WriteLine(Describe(o));
-                else Console.WriteLine(Engine.Named(rest) == null ? "no object named " + rest : Describe(Engine.Named(rest)));
+                else Console.WriteLine(named == null ? "no object named " + rest : Describe(named));
                 return true;
         }
         return false;

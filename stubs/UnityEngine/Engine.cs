@@ -193,11 +193,12 @@ namespace UnityEngine
         /// <summary>Calls the script's method of that name, private or public, with or without its one parameter.</summary>
         internal static void Send(Component target, string message, object argument)
         {
+            if (!(target is MonoBehaviour)) return;
             Type type = target.GetType();
             MethodInfo method;
             if (!handlers.TryGetValue((type, message), out method))
                 handlers[(type, message)] = method = type.GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            if (method == null || !(target is MonoBehaviour)) return;
+            if (method == null) return;
             object[] arguments = method.GetParameters().Length == 0 ? null : new[] { argument };
             Guard(type.Name + "." + message, () => method.Invoke(target, arguments));
         }
