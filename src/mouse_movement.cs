@@ -79,10 +79,10 @@ public class mouse_movement : MonoBehaviour
 		
 		
 		
-		// Footstep audio changes only while rising; moving unmutes it and standing still mutes it.
+		// Footstep audio changes only while not falling; moving unmutes it and standing still mutes it.
 		if (moveSpeed == 0 && Time.timeSinceLevelLoad > 4 && GameObject.Find("Room_Pink").GetComponent<Pink_checker>().pink_check == false)
 			{
-			if (rigidbody.velocity.y > 0)
+			if (rigidbody.velocity.y >= 0)
 			{
 			audio.mute = true;
 			}
@@ -90,7 +90,7 @@ public class mouse_movement : MonoBehaviour
 		
 		if (moveSpeed > 0 && Time.timeSinceLevelLoad > 4 && GameObject.Find("Room_Pink").GetComponent<Pink_checker>().pink_check == false)
 			{
-			if (rigidbody.velocity.y > 0)
+			if (rigidbody.velocity.y >= 0)
 			{
 			audio.mute = false;
 			}
@@ -98,7 +98,7 @@ public class mouse_movement : MonoBehaviour
 		
 		if (moveSpeed == 0 && Time.timeSinceLevelLoad > 4 && GameObject.Find("Room_Pink").GetComponent<Pink_checker>().pink_check == true)
 			{
-			if (rigidbody.velocity.y > 0)
+			if (rigidbody.velocity.y >= 0)
 			{
 			
 			audio.mute = true;
@@ -107,7 +107,7 @@ public class mouse_movement : MonoBehaviour
 		
 		if (moveSpeed > 0 && Time.timeSinceLevelLoad > 4 && GameObject.Find("Room_Pink").GetComponent<Pink_checker>().pink_check == true)
 			{
-			if (rigidbody.velocity.y > 0)
+			if (rigidbody.velocity.y >= 0)
 			{
 			audio.mute = false;
 			}

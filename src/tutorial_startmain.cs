@@ -14,11 +14,14 @@ public class tutorial_startmain : MonoBehaviour {
 	
 	yield return new WaitForSeconds(5);
 	
+	while(guiTexture.color.a < 1)
+	{
 	Color guitextalpha1 = guiTexture.color;
-			// Runs once after the wait, raising alpha by a single small step rather than a full
-			// fade.
+			// After the wait, alpha rises 0.005 a frame, so the fade takes about 200 frames.
 			guitextalpha1.a += 0.005f;
 			guiTexture.color = guitextalpha1;
+	yield return null;
+	}
 	
 	}
 	
@@ -33,11 +36,12 @@ public class tutorial_startmain : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-		// Stays true once read, so both coroutines are started again every frame.
+		// Stays true once read, so Update turns itself off once both coroutines are started; they run on.
 		if(GameObject.Find("note_01").GetComponent<tutorial_scroll>().start_check && Application.CanStreamedLevelBeLoaded(2))
 		{
 		StartCoroutine(Fadeout());
 		StartCoroutine(Start_main());
+		enabled = false;
 		}
 	
 	}
