@@ -29,9 +29,8 @@ public class destroy_planks : MonoBehaviour {
 	{
 		if(Input.GetMouseButtonUp(1))
         {
-		Rigidbody clone;
         // The Rigidbody is added first so that rigidbody and AddForce have a body to act on.
-        clone = gameObject.AddComponent<Rigidbody>();
+        gameObject.AddComponent<Rigidbody>();
         rigidbody.AddForce (Vector3.back * 5);
 		audio.PlayOneShot(wood);
 		broken = true;

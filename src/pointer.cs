@@ -40,7 +40,6 @@ public class pointer : MonoBehaviour
 			float hitdist = 0.0f;
 			
 			if (playerPlane.Raycast(ray, out hitdist)) {
-				Vector3 targetPoint = ray.GetPoint(hitdist);
 				destinationPosition = ray.GetPoint(hitdist);
 				
 			}
@@ -55,7 +54,6 @@ public class pointer : MonoBehaviour
 			float hitdist = 0.0f;
 			
 			if (playerPlane.Raycast(ray, out hitdist)) {
-				Vector3 targetPoint = ray.GetPoint(hitdist);
 				destinationPosition = ray.GetPoint(hitdist);
 				
 			}
