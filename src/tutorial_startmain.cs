@@ -16,10 +16,10 @@ public class tutorial_startmain : MonoBehaviour {
 	
 	while(guiTexture.color.a < 1)
 	{
-	Color guitextalpha1 = guiTexture.color;
+	Color color = guiTexture.color;
 			// After the wait, alpha rises 0.005 a frame, so the fade takes about 200 frames.
-			guitextalpha1.a += 0.005f;
-			guiTexture.color = guitextalpha1;
+			color.a += 0.005f;
+			guiTexture.color = color;
 	yield return null;
 	}
 	
