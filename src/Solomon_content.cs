@@ -37,7 +37,7 @@ public bool hint = true;
 	{
 		hint = true;
 		referencetotext.text = "Hint: Hold 'left click' anywhere on the floor to move the orange knight.";
-		gameObject.transform.position = new Vector3 (0, 0, 0);
+		gameObject.transform.position = Vector3.zero;
         Debug.Log ("Destroyed");
 	}
 	}

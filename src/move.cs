@@ -9,7 +9,7 @@ public float movementspeed = 1.0f;
 	void Update() 
 	{
 	// Translate is in local space, so the object moves along its own x axis.
-	transform.Translate(new Vector3(1, 0, 0) * movementspeed * Time.deltaTime);
+	transform.Translate(Vector3.right * movementspeed * Time.deltaTime);
 	}
 
 }
